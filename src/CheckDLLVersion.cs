@@ -1,0 +1,63 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Reflection;
+namespace CheckDLLVersion
+{
+    public class GetDBVersion
+    {
+        public GetDBVersion()
+        {
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "\\DataBaseUpdate.exe";
+                string dllVersion = "";
+            if (File.Exists(filePath))
+            {
+                // LoadFrom loads the updater into this AppDomain just to read its version, and the
+                // assembly cannot be unloaded afterwards. A file that is not a .NET assembly makes
+                // this throw.
+                Assembly TempFile =  Assembly.LoadFrom(filePath);
+                dllVersion = TempFile.GetName().Version.ToString();
+            }
+            
+            // Other code reads the version with AppDomain.GetData("DBVersion"); when
+            // DataBaseUpdate.exe is missing it gets an empty string rather than null.
+            AppDomain.CurrentDomain.SetData("DBVersion",   dllVersion);
+        }
+    }
+    public class GetWizardVersion
+    {
+        public GetWizardVersion()
+        {
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "\\ETaxUpdateWizard.exe";
+                string dllVersion = "";
+            if (File.Exists(filePath))
+            {
+                Assembly TempFile =  Assembly.LoadFrom(filePath);
+                dllVersion = TempFile.GetName().Version.ToString();
+            }
+            
+            AppDomain.CurrentDomain.SetData("WizardVersion",   dllVersion);
+        }
+    }
+
+
+    public class GetEXEVersion
+    {
+        public GetEXEVersion(string path)
+        {
+            // Stays empty when the path does not exist.
+            string dllVer = "";
+            if (File.Exists(path))
+            {
+                Assembly dllFile =  Assembly.LoadFrom(path);
+                dllVer = dllFile.GetName().Version.ToString();
+            }
+            
+            // Every call overwrites the same "dllVersion" slot, so only the last path checked is
+            // kept.
+            AppDomain.CurrentDomain.SetData("dllVersion",   dllVer);
+        }
+    }
+}
