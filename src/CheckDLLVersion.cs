@@ -14,11 +14,10 @@ namespace CheckDLLVersion
                 string dllVersion = "";
             if (File.Exists(filePath))
             {
-                // LoadFrom loads the updater into this AppDomain just to read its version, and the
+                // GetAssemblyName reads the updater's version without loading it, unlike LoadFrom, whose
                 // assembly cannot be unloaded afterwards. A file that is not a .NET assembly makes
                 // this throw.
-                Assembly TempFile =  Assembly.LoadFrom(filePath);
-                dllVersion = TempFile.GetName().Version.ToString();
+                dllVersion = AssemblyName.GetAssemblyName(filePath).Version.ToString();
             }
             
             // Other code reads the version with AppDomain.GetData("DBVersion"); when
@@ -51,8 +50,7 @@ namespace CheckDLLVersion
             string dllVer = "";
             if (File.Exists(path))
             {
-                Assembly dllFile =  Assembly.LoadFrom(path);
-                dllVer = dllFile.GetName().Version.ToString();
+                dllVer = AssemblyName.GetAssemblyName(path).Version.ToString();
             }
             
             // Every call overwrites the same "dllVersion" slot, so only the last path checked is

@@ -28,11 +28,16 @@ namespace CheckDLLVersion.Tests
         {
             new GetEXEVersion(Real.Location);
             Assert.Equal(Real.GetName().Version.ToString(), AppDomain.CurrentDomain.GetData("dllVersion"));
-            new GetEXEVersion(Path.Combine(Path.GetTempPath(), "missing.dll"));
+            string update = AppDomain.CurrentDomain.BaseDirectory + "/DataBaseUpdate.exe";
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "/System.Reflection.Metadata.dll", update, true);
+            new GetDBVersion();
+            new GetEXEVersion(update);
+            Assert.DoesNotContain(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name == "System.Reflection.Metadata");
+            File.WriteAllText(update, "");
+            Assert.Throws<BadImageFormatException>(() => new GetEXEVersion(update));
+            File.Delete(update);
+            new GetEXEVersion(update);
             Assert.Equal("", AppDomain.CurrentDomain.GetData("dllVersion"));
-            string text = Path.GetTempFileName();
-            Assert.Throws<BadImageFormatException>(() => new GetEXEVersion(text));
-            File.Delete(text);
         }
     }
 }
