@@ -33,8 +33,8 @@ namespace CheckDLLVersion
                 string dllVersion = "";
             if (File.Exists(filePath))
             {
-                Assembly TempFile =  Assembly.LoadFrom(filePath);
-                dllVersion = TempFile.GetName().Version.ToString();
+                Assembly wizard =  Assembly.LoadFrom(filePath);
+                dllVersion = wizard.GetName().Version.ToString();
             }
             
             AppDomain.CurrentDomain.SetData("WizardVersion",   dllVersion);
